@@ -36,10 +36,13 @@ namespace NationalInstruments.TelveRexCapabilities.Tests
         [Fact]
         public void GetCapabilities_By5185And5186Names_ReturnsThe1MFiles()
         {
-            Assert.Equal(CapabilitiesProvider.GetCapabilities(1981400260UL), CapabilitiesProvider.GetCapabilities("NI PXIe-5185"));
-            Assert.NotEqual(CapabilitiesProvider.GetCapabilities(1953023172UL), CapabilitiesProvider.GetCapabilities("NI PXIe-5185"));
-            Assert.Equal(CapabilitiesProvider.GetCapabilities(1981465796UL), CapabilitiesProvider.GetCapabilities("NI PXIe-5186"));
-            Assert.NotEqual(CapabilitiesProvider.GetCapabilities(1953088708UL), CapabilitiesProvider.GetCapabilities("NI PXIe-5186"));
+            string pxie5185 = CapabilitiesProvider.GetCapabilities("NI PXIe-5185");
+            string pxie5186 = CapabilitiesProvider.GetCapabilities("NI PXIe-5186");
+
+            Assert.Equal(CapabilitiesProvider.GetCapabilities(1981400260UL), pxie5185);
+            Assert.NotEqual(CapabilitiesProvider.GetCapabilities(1953023172UL), pxie5185);
+            Assert.Equal(CapabilitiesProvider.GetCapabilities(1981465796UL), pxie5186);
+            Assert.NotEqual(CapabilitiesProvider.GetCapabilities(1953088708UL), pxie5186);
         }
 
         [Fact]
