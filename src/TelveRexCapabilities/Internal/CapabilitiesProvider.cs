@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -202,11 +203,10 @@ namespace NationalInstruments.TelveRexCapabilities.Internal
 
         /// <summary>
         /// Caches resolved resource paths per file name so the manifest name scan runs once per
-        /// file. Not synchronized: concurrent first lookups may both scan, and they write the same
-        /// value.
+        /// file. Concurrent first lookups may both scan, and they write the same value.
         /// </summary>
-        private static readonly Dictionary<string, string>
-            _resourcePathsByFileName = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private static readonly ConcurrentDictionary<string, string>
+            _resourcePathsByFileName = new ConcurrentDictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
         /// Built after _resourcePathsByFileName only because it is declared later; static
