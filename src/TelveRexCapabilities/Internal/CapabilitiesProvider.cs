@@ -23,7 +23,7 @@ namespace NationalInstruments.TelveRexCapabilities.Internal
                 // is missing gives InvalidOperationException from the stream lookup.
                 throw new ArgumentException(
                     $"{productId} is not a valid product ID",
-                    "productId");
+                    nameof(productId));
             }
 
             return ReadCapabilitiesFromJson(value);
@@ -37,7 +37,7 @@ namespace NationalInstruments.TelveRexCapabilities.Internal
             {
                 throw new ArgumentException(
                     $"{productName} is not a valid product name",
-                    "productName");
+                    nameof(productName));
             }
 
             return ReadCapabilitiesFromJson(value);
