@@ -160,8 +160,7 @@ namespace NationalInstruments.TelveRexCapabilities.Internal
                 if (availableResourcePaths.Count != 1)
                 {
                     throw new InvalidOperationException(
-                        $"There is no embedded manifest with name {fileName}")
-                    ;
+                        $"There is no embedded manifest with name {fileName}");
                 }
 
                 resourcePath = availableResourcePaths[0];
